@@ -1,0 +1,10 @@
+namespace PdfTextScanner.Data.Enums
+{
+    public enum ConfigurationUpdationMode
+    {
+        OwnerField,
+        FromSaveButton,
+        BindDefaultData,
+        LicenseField
+    }
+}

@@ -1,0 +1,8 @@
+namespace PdfTextScanner.Data.Enums
+{
+    public enum UserType
+    {
+        TrialUser,
+        LicenseUser
+    }
+}
