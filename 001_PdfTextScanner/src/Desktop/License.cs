@@ -43,7 +43,7 @@ namespace PdfTextScanner.Desktop
             // Administrator mode edits the stored licence instead of starting a session. The
             // button text set below is what later selects the update branch in
             // btnValidateLicense_Click.
-            if (openform.Equals(OpenForm.Administrator))
+            if (openform.Equals(OpenForm.IsFromPdfTextScanner))
             {
                 //  Enable validation button, rename button text,relocate validation button.
 
@@ -130,7 +130,7 @@ namespace PdfTextScanner.Desktop
                         string strLicenseNo = string.Format("{0}-{1}-{2}-{3}", txtLicense1.Text.Trim(), txtLicense2.Text.Trim(), txtLicense3.Text.Trim(), txtLicense4.Text.Trim());
 
                         obj(strLicenseTo, strLicenseNo);
-                        objPdfScanner.UpdateConfigurationDetail(ConfigurationUpdationMode.Administrator);
+                        objPdfScanner.UpdateConfigurationDetail(ConfigurationUpdationMode.LicenseField);
                         objPdfScanner.BindConfigurationValueToLabels();
 
                         this.Hide();
@@ -158,7 +158,7 @@ namespace PdfTextScanner.Desktop
                     string strLicenseTo = txtLicenseTo.Text.Trim();
                     string strLicenseNo = string.Format("{0}-{1}-{2}-{3}", txtLicense1.Text.Trim(), txtLicense2.Text.Trim(), txtLicense3.Text.Trim(), txtLicense4.Text.Trim());
 
-                    PdfScanner objPdfScanner = new PdfScanner(strLicenseTo, strLicenseNO: strLicenseNo, userType: UserType.Legal);
+                    PdfScanner objPdfScanner = new PdfScanner(strLicenseTo, strLicenseNO: strLicenseNo, userType: UserType.LicenseUser);
                     objPdfScanner.Show();
                     this.Hide();
                 }
@@ -183,7 +183,7 @@ namespace PdfTextScanner.Desktop
 
             // Trial passes whatever was typed, which may be empty parts. For example, all empty
             // boxes give "---".
-            PdfScanner objPdfScanner = new PdfScanner(strLicenseTo, strLicenseNO: strLicenseNo, userType: UserType.Illegal);
+            PdfScanner objPdfScanner = new PdfScanner(strLicenseTo, strLicenseNO: strLicenseNo, userType: UserType.TrialUser);
             objPdfScanner.Show();
             this.Hide();
         }
@@ -752,7 +752,6 @@ namespace PdfTextScanner.Desktop
             // 
             // errorProvider
             // 
-            this.errorProvider.BlinkRate = 0;
             this.errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.NeverBlink;
             this.errorProvider.ContainerControl = this;
             // 

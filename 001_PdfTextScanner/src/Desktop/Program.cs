@@ -1,5 +1,6 @@
 using PdfTextScanner.Data.Common;
 using PdfTextScanner.Data.Enums;
+using PdfTextScanner.Desktop.Helper;
 using System;
 using System.Windows.Forms;
 
@@ -31,7 +32,7 @@ namespace PdfTextScanner.Desktop
                     // The stored number counts only if it matches the one generated from the
                     // licensee name, so editing either field alone fails the check.
                     if (generatedLicenseNo.Equals(configuration.LicenseNo))
-                        Application.Run(new PdfScanner(configuration.LicenseTo, configuration.LicenseNo, UserType.Registered));
+                        Application.Run(new PdfScanner(configuration.LicenseTo, configuration.LicenseNo, UserType.LicenseUser));
                     else
                     {
                        // The dialog closes on its own after the given delay, then the process
@@ -44,11 +45,11 @@ namespace PdfTextScanner.Desktop
                 }
                 else if (!configuration.OwnerField.Equals(""))
                 {
-                    Application.Run(new PdfScanner("", "", UserType.Trial));
+                    Application.Run(new PdfScanner("", "", UserType.TrialUser));
                 }
                 else
                 {
-                    Application.Run(new License(OpenForm.PdfScanner));
+                    Application.Run(new License(OpenForm.IsFromApplicationStart));
                 }
             }
 
