@@ -502,16 +502,16 @@ namespace PdfTextScanner.Desktop
                 picture.Cursor = System.Windows.Forms.Cursors.Hand;
                 picture.Size = new System.Drawing.Size(21, 21);
             }
-            this.pbSelectSourceFolder.Location = new System.Drawing.Point(560, 20);
+            this.pbSelectSourceFolder.Location = new System.Drawing.Point(575, 20);
             this.pbSelectSourceFolder.Name = "pbSelectSourceFolder";
             this.pbSelectSourceFolder.Click += new System.EventHandler(this.pbSelectSourceFolder_Click);
-            this.pbSelectTargetFolder.Location = new System.Drawing.Point(560, 55);
+            this.pbSelectTargetFolder.Location = new System.Drawing.Point(575, 55);
             this.pbSelectTargetFolder.Name = "pbSelectTargetFolder";
             this.pbSelectTargetFolder.Click += new System.EventHandler(this.pbSelectTargetFolder_Click);
-            this.pbSelectRuleFile.Location = new System.Drawing.Point(560, 125);
+            this.pbSelectRuleFile.Location = new System.Drawing.Point(575, 125);
             this.pbSelectRuleFile.Name = "pbSelectRuleFile";
             this.pbSelectRuleFile.Click += new System.EventHandler(this.pbSelectRuleFile_Click);
-            this.pbOpenRuleFile.Location = new System.Drawing.Point(590, 125);
+            this.pbOpenRuleFile.Location = new System.Drawing.Point(603, 125);
             this.pbOpenRuleFile.Name = "pbOpenRuleFile";
             this.pbOpenRuleFile.Click += new System.EventHandler(this.pbOpenRuleFile_Click);
             // 
