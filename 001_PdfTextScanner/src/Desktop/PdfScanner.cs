@@ -20,7 +20,6 @@ namespace PdfTextScanner.Desktop
     {
         private string strLicenseTo;
         private string strLicenseNO;
-        private UserType userType;
 
         #region Constructor
 
@@ -30,7 +29,6 @@ namespace PdfTextScanner.Desktop
 
             this.strLicenseTo = strLicenseTo;
             this.strLicenseNO = strLicenseNO;
-            this.userType = userType;
 
             this.lblSourceFolder.Text = Resources.Label_SourceFolder_Text;
             this.lblTargetFolder.Text = Resources.Label_TargetFolder_Text;
@@ -76,7 +74,6 @@ namespace PdfTextScanner.Desktop
         {
             this.strLicenseTo = LicenseTo;
             this.strLicenseNO = LicenseNo;
-            this.userType = UserType.LicenseUser;
         }
 
         //  Writes PdfTextScanner.txt in the order Common.GetConfiguration reads it.
