@@ -187,6 +187,7 @@ namespace PdfTextScanner.Desktop
         private void ScanSourceFolder()
         {
             string targetFolder = txtTargetFolder.Text.Trim();
+            string[] rules = File.ReadAllLines(txtRuleFilePath.Text.Trim());
 
             foreach (string file in Directory.GetFiles(txtSourceFolder.Text.Trim(), "*.pdf"))
             {
@@ -194,7 +195,7 @@ namespace PdfTextScanner.Desktop
                 string folder = ApplicationDefaultPaths.NonSearchableDirectoryPath;
                 if (!text.Trim().Equals(""))
                 {
-                    string subfolder = FindRuleSubfolder(text);
+                    string subfolder = FindRuleSubfolder(rules, text);
                     folder = subfolder == null ? ApplicationDefaultPaths.NoHitDirectoryPath : Path.Combine(targetFolder, subfolder);
                 }
 
@@ -229,9 +230,9 @@ namespace PdfTextScanner.Desktop
 
         //  Rule lines read "search text####subfolder"; lines without the separator are skipped.
 
-        private string FindRuleSubfolder(string text)
+        private static string FindRuleSubfolder(string[] rules, string text)
         {
-            foreach (string line in File.ReadAllLines(txtRuleFilePath.Text.Trim()))
+            foreach (string line in rules)
             {
                 int index = line.IndexOf(Constant.RuleDetailSeperator, StringComparison.Ordinal);
                 if (index != -1 && text.Contains(line.Substring(0, index).Trim()))
