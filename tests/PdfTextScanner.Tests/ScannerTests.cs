@@ -33,9 +33,10 @@ namespace PdfTextScanner.Tests
         {
             string folder = Path.GetTempPath().TrimEnd('/');
             string ruleFile = Path.GetTempFileName();
-            WriteSettings(Settings(owner: "TrialUser"));
+            WriteSettings(Settings(interval: "abc", owner: "TrialUser"));
             var scanner = new PdfScanner("", "", UserType.TrialUser);
             scanner.Show();
+            Assert.Equal("1000", Get<Label>(scanner, "lblIntervalValue").Text);
             Get<Button>(scanner, "btnEdit").PerformClick();
             Get<TextBox>(scanner, "txtSourceFolder").Text = folder + "/missing";
             Get<TextBox>(scanner, "txtTargetFolder").Text = folder;
@@ -48,7 +49,10 @@ namespace PdfTextScanner.Tests
             Assert.Equal("", Error(scanner, "txtTargetFolder"));
             Assert.Equal(Resources.Error_Text_Interval_Valid, Error(scanner, "txtInterval"));
             Assert.Equal(Resources.Error_Text_RuleFilePath_Valid, Error(scanner, "txtRuleFilePath"));
-            Assert.Equal(Settings(owner: "TrialUser"), ReadSettings());
+            Assert.Equal(Settings(interval: "1000", owner: "TrialUser"), ReadSettings());
+            Get<TextBox>(scanner, "txtInterval").Text = "abc";
+            Get<Button>(scanner, "btnSave").PerformClick();
+            Assert.Equal(Resources.Error_Text_Interval_Valid, Error(scanner, "txtInterval"));
 
             Get<TextBox>(scanner, "txtSourceFolder").Text = folder;
             Get<TextBox>(scanner, "txtInterval").Text = "5";

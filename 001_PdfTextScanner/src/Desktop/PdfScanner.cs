@@ -153,7 +153,7 @@ namespace PdfTextScanner.Desktop
         {
             bool isValid = CheckSetting(txtSourceFolder, Common.CheckDirectoryExists(txtSourceFolder.Text.Trim()), Resources.Error_Text_SourceFolder_Valid);
             isValid &= CheckSetting(txtTargetFolder, Common.CheckDirectoryExists(txtTargetFolder.Text.Trim()), Resources.Error_Text_TargetFolder_Valid);
-            isValid &= CheckSetting(txtInterval, Common.ConvertToInt(txtInterval.Text.Trim()) > 0, Resources.Error_Text_Interval_Valid);
+            isValid &= CheckSetting(txtInterval, int.TryParse(txtInterval.Text.Trim(), out int interval) && interval > 0, Resources.Error_Text_Interval_Valid);
             isValid &= CheckSetting(txtRuleFilePath, Common.CheckFileExists(txtRuleFilePath.Text.Trim()), Resources.Error_Text_RuleFilePath_Valid);
             return isValid;
         }

@@ -224,9 +224,9 @@ namespace PdfTextScanner.Data.Common
         public static int ConvertToInt(string value)
         {
             int res = 1000;
-            if (Int32.TryParse(value, out res))
+            if (!Int32.TryParse(value, out res))
             {
-
+                res = 1000;
             }
             return res;
         }
