@@ -9,7 +9,7 @@ namespace PdfTextScanner.Data.Common
         {
         }
 
-        public static readonly string ApplicationExecutionDirectoryPath = System.IO.Directory.GetCurrentDirectory() == "" ? System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location).Replace("\\bin", "").Replace("\\Debug", "") + "\\" : System.IO.Directory.GetCurrentDirectory() + "\\";
+        public static readonly string ApplicationExecutionDirectoryPath = System.IO.Directory.GetCurrentDirectory() == "" ? System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location).Replace("\\bin", "").Replace("\\Debug", "") + "\\" : System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
         public static readonly string ConfigurationFilePath = $@"{ApplicationExecutionDirectoryPath}PdfTextScanner.txt";
         public static readonly string RulesFilePath = $@"{ApplicationExecutionDirectoryPath}rules.txt";
         public static string NonSearchableDirectoryPath = "";
