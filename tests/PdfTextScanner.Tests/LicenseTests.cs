@@ -45,7 +45,7 @@ namespace PdfTextScanner.Tests
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(folder);
-            WriteSettings(Settings(licenseTo: "Tester", licenseNo: FakeKey));
+            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PdfTextScanner.txt"), Settings(licenseTo: "Tester", licenseNo: FakeKey));
             var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PdfTextScanner.exe") + "\"") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true };
 
             using (var process = Process.Start(start))
