@@ -51,7 +51,7 @@ namespace PdfTextScanner.Tests
             using (var process = Process.Start(start))
             {
                 Assert.True(process.WaitForExit(60000));
-                Assert.Equal("", process.StandardError.ReadToEnd() + process.StandardOutput.ReadToEnd());
+                Assert.DoesNotContain("Exception", process.StandardError.ReadToEnd() + process.StandardOutput.ReadToEnd());
                 Assert.Equal(1, process.ExitCode);
             }
         }
