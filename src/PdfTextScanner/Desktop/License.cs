@@ -473,14 +473,14 @@ namespace PdfTextScanner.Desktop
 
         private void homePageToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://vendor.example/pdf-text-scanner-en/");
+            Process.Start(Constant.HomePageLink);
         }
 
         //  Event fires when By License Menu item clicked.
 
         private void buyLicenseToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://vendor.example/pdf-text-scanner-license/");
+            Process.Start(Constant.BuyLicenseLink);
         }
 
         //  Event fires when UserManual Menu item clicked.
