@@ -18,7 +18,7 @@ namespace PdfTextScanner.Data.Common
         public static readonly string NoHitFolderName = @"_nohit\";
         public static readonly string LogDirectory = $@"{ApplicationExecutionDirectoryPath}Log\";
         private static readonly string sysFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
-        public static string date = System.DateTime.Now.ToString(string.Format("{0}", sysFormat), System.Globalization.CultureInfo.InvariantCulture).Replace('/', '-');
+        public static string date = System.DateTime.Now.ToString(sysFormat, System.Globalization.CultureInfo.InvariantCulture).Replace('/', '-');
         public static readonly string LogFile = $@"{date}.txt";
 
 

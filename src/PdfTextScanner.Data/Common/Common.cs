@@ -84,11 +84,11 @@ namespace PdfTextScanner.Data.Common
         {
             try
             {
-                if (!path.ToString().Trim().Equals(""))
+                if (!path.Trim().Equals(""))
                 {
                     if (!File.Exists(path))
                     {
-                        File.Create(path.ToString().Trim()).Close();
+                        File.Create(path.Trim()).Close();
                     }
                 }
             }
@@ -104,7 +104,7 @@ namespace PdfTextScanner.Data.Common
             {
                 bool isPathFileExhits = false;
 
-                if (!path.ToString().Trim().Equals(""))
+                if (!path.Trim().Equals(""))
                 {
                     if (File.Exists(path))
                     {
@@ -144,7 +144,7 @@ namespace PdfTextScanner.Data.Common
             {
                 bool directoryExits = false;
 
-                if (!path.ToString().Trim().Equals(""))
+                if (!path.Trim().Equals(""))
                 {
                     if (Directory.Exists(path))
                     {
