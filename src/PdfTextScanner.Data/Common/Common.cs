@@ -102,17 +102,17 @@ namespace PdfTextScanner.Data.Common
         {
             try
             {
-                bool isPathFileExhits = false;
+                bool isPathFileExists = false;
 
                 if (!path.Trim().Equals(""))
                 {
                     if (File.Exists(path))
                     {
-                        isPathFileExhits = true;
+                        isPathFileExists = true;
                     }
                 }
 
-                return isPathFileExhits;
+                return isPathFileExists;
             }
             catch (Exception)
             {
@@ -142,17 +142,17 @@ namespace PdfTextScanner.Data.Common
         {
             try
             {
-                bool directoryExits = false;
+                bool directoryExists = false;
 
                 if (!path.Trim().Equals(""))
                 {
                     if (Directory.Exists(path))
                     {
-                        directoryExits = true;
+                        directoryExists = true;
                     }
                 }
 
-                return directoryExits;
+                return directoryExists;
             }
             catch (Exception)
             {
